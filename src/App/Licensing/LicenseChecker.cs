@@ -1,0 +1,39 @@
+using protector2;
+
+namespace App.Licensing
+{
+    /// <summary>
+    /// Holds the main form, screen saver, timers, scheduler and formatters beside the license, so
+    /// this one object reaches both licensing and the break features.
+    /// </summary>
+    class LicenseChecker
+    {
+
+        /// <summary>
+        /// The RSA public key and both signatures travel as one XML document inside the assembly,
+        /// so no separate key file has to be deployed.
+        /// </summary>
+        private const string LicenseParameters = @"<LicenseParameters><RSAKeyValue><Modulus>tCutAXgniGR2iGTFFyaSl3av0v4Rd4qGeCgzF3CvaHYFzlDxsUf8Itt8tXziGlZJGusZcfaqkl+LhF8WAtodHteaUulqxgcx+I9sE3sN67BbyuEWMHcKMgVSHOpDIdEjFNhbM8FxIipTlMdqFXSxTFB11o5LiR1w+3mwoRRlNh8=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue><DesignSignature>CyOI8Zn9CHHtDqssu0nIZ53IqV2ZqM+dhnaU9Ispttup/XCTNkwXYjOLfX2IyxHD3GNTfSQHGPsd1UAXvQ29hp/l56qTOfnXxScl2+8zMnooXDmM4xJBnt31G0DZ8OnQTTHjwX6S33ftsu/zwP+ns5OmSCsOd+58tBKtPmQJFjg=</DesignSignature><RuntimeSignature>bMReUmLQbcaRf6nqiP+hdzte3S2d1JAHYouMhefpuQgPRLsO3z9mtvyCRmU7/nrKh/PoRNv3xy/bIie0YcvYpMmQk3fnEKxqcTX52FKqiJG8BAmCyVkY3B0KeBPmc6najBCrCmGQSxA1nNH8WRromIyqR+0FZf0aXIMKMXD7KnA=</RuntimeSignature><KeyStrength>7</KeyStrength></LicenseParameters>";
+        /// <summary>
+        /// A relative name resolves against the process's current directory, which need not be the
+        /// executable's folder.
+        /// </summary>
+        const string LicenseFile = "LicensedApp.lic";
+        private Form1 mainForm;
+        private ScreenSaver2 screenSaver;
+        private a.BreakPeriod breakPeriod;
+        private Playback.MediaPlaybackTimer playbackTimer;
+        private u.ExpiryTimerType expiryTimerType;
+        private BreakScheduling.BreakScheduler breakScheduler;
+
+        private q.TimeFormatter firstFormatter;
+        private q.TimeFormatter secondFormatter;
+        private q.TimeFormatter thirdFormatter;
+        private q.TimeFormatter fourthFormatter;
+        private bool firstFlag;
+        private bool secondFlag;
+        private string text;
+        private r.ScreenSaverConfig screenSaverConfig;
+        private global::Licensing.ProductLicense license;
+    }
+}
