@@ -1,3 +1,5 @@
+using q;
+
 namespace protector2 {
   /// <summary>
   /// Settings window. The fields are loaded from UserSettings.AppSettings.Default by

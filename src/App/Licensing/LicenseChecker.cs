@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using protector2;
 
 namespace App.Licensing
@@ -35,5 +36,53 @@ namespace App.Licensing
         private string text;
         private r.ScreenSaverConfig screenSaverConfig;
         private global::Licensing.ProductLicense license;
+
+        public LicenseChecker()
+        {
+            mainForm = new Form1();
+            mainForm.mostrarventana += mostrarventana;
+            mainForm.ayuda += ayuda;
+        }
+
+        /// <summary>
+        /// Shows the window with the saved values when it is hidden, and hides it when it is shown.
+        /// </summary>
+        private void mostrarventana()
+        {
+            if (mainForm.Visible)
+            {
+                mainForm.Hide();
+                iniciar_con_windows();
+            }
+            else
+            {
+                mainForm.actualizar_formulario(license != null);
+                mainForm.Show();
+                mainForm.Activate();
+            }
+        }
+
+        private void ayuda()
+        {
+            MessageBox.Show(n.ab.String13, Application.ProductName);
+        }
+
+        /// <summary>
+        /// Starts the program with Windows when "iniciar" is saved, through the user's Run key.
+        /// </summary>
+        private void iniciar_con_windows()
+        {
+            using (Microsoft.Win32.RegistryKey run = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+            {
+                if (UserSettings.AppSettings.Default.iniciar)
+                {
+                    run.SetValue(Application.ProductName, Application.ExecutablePath);
+                }
+                else
+                {
+                    run.DeleteValue(Application.ProductName, false);
+                }
+            }
+        }
     }
 }

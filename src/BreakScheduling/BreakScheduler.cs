@@ -1,0 +1,6 @@
+namespace BreakScheduling
+{
+    class BreakScheduler
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Playback
+{
+    class MediaPlaybackTimer
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace a
+{
+    class BreakPeriod
+    {
+    }
+}

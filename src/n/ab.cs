@@ -1,0 +1,21 @@
+namespace n
+{
+    /// <summary>
+    /// The program's texts.
+    /// </summary>
+    static class ab
+    {
+        internal const string String2 = " breaks";
+        internal const string String3 = "No long breaks";
+        internal const string String6 = "Minutes of work before each break";
+        internal const string String7 = "Shows a notice in the notification area one minute before a break";
+        internal const string String8 = "Minutes that each break lasts";
+        internal const string String9 = "None: no sound. Sound: a system sound when a break starts and ends. iTunes playlist: iTunes plays the chosen playlist. iTunes: iTunes plays what it has";
+        internal const string String10 = "Music plays during breaks only";
+        internal const string String11 = "Music plays during work and pauses for breaks";
+        internal const string String12 = "Music plays during work and breaks";
+        internal const string String13 = "protector2 counts your work time and reminds you to take a break.\n\nTimes: how long you work before a break, how long a break lasts, and how often a long break comes.\nBreaks: whether a break can be cancelled or postponed, and a notice one minute before.\nMusic: a sound or iTunes music during breaks, work or both.\n\nDouble-click the icon in the notification area to open these settings.";
+        internal const string String14 = "{0} min";
+        internal const string String15 = "About protector2";
+    }
+}

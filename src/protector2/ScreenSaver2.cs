@@ -1,0 +1,6 @@
+namespace protector2
+{
+    class ScreenSaver2 : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace r
+{
+    class ScreenSaverConfig
+    {
+    }
+}

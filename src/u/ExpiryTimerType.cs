@@ -1,0 +1,6 @@
+namespace u
+{
+    enum ExpiryTimerType
+    {
+    }
+}

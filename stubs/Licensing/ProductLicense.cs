@@ -1,0 +1,6 @@
+namespace Licensing
+{
+    class ProductLicense
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace iTunesLib
+{
+    class iTunesApp
+    {
+    }
+}
