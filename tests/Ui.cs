@@ -29,8 +29,8 @@ static class Ui
     }
 
     /// <summary>
-    /// Runs the job; the first modal window it opens is read (its title and every text in it) and
-    /// closed. Returns what was read, or null when no modal window opened.
+    /// Runs the job; each modal window it opens is read (its title and every text in it) and then
+    /// answered, or closed. Returns what was read, or null when no modal window opened.
     /// </summary>
     public static string CloseModal(Action job, Action<Form> answer = null)
     {
@@ -40,8 +40,7 @@ static class Ui
         {
             Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
             if (modal == null) return;
-            timer.Stop();
-            seen = modal.Text + "|" + Texts(modal);
+            seen += modal.Text + "|" + Texts(modal);
             if (answer != null) answer(modal); else modal.Close();
         };
         timer.Start();

@@ -17,5 +17,7 @@ namespace n
         internal const string String13 = "protector2 counts your work time and reminds you to take a break.\n\nTimes: how long you work before a break, how long a break lasts, and how often a long break comes.\nBreaks: whether a break can be cancelled or postponed, and a notice one minute before.\nMusic: a sound or iTunes music during breaks, work or both.\n\nDouble-click the icon in the notification area to open these settings.";
         internal const string String14 = "{0} min";
         internal const string String15 = "About protector2";
+        internal const string String16 = "Enter your licence key:";
+        internal const string String17 = "The licence key is not valid.";
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using protector2;
 
@@ -39,9 +40,14 @@ namespace App.Licensing
 
         public LicenseChecker()
         {
+            if (File.Exists(LicenseFile))
+            {
+                license = global::Licensing.ProductLicense.Validate(File.ReadAllText(LicenseFile), LicenseParameters);
+            }
             mainForm = new Form1();
             mainForm.mostrarventana += mostrarventana;
             mainForm.ayuda += ayuda;
+            mainForm.registrar += registrar;
         }
 
         /// <summary>
@@ -65,6 +71,31 @@ namespace App.Licensing
         private void ayuda()
         {
             MessageBox.Show(n.ab.String13, Application.ProductName);
+        }
+
+        private void registrar()
+        {
+            if (!registrar_clave(Microsoft.VisualBasic.Interaction.InputBox(n.ab.String16, Application.ProductName)))
+            {
+                MessageBox.Show(n.ab.String17, Application.ProductName);
+            }
+        }
+
+        /// <summary>
+        /// A valid key is written to LicenseFile and hides Register and Buy; an empty or invalid key
+        /// changes nothing and returns false.
+        /// </summary>
+        internal bool registrar_clave(string clave)
+        {
+            global::Licensing.ProductLicense checkedLicense = global::Licensing.ProductLicense.Validate(clave, LicenseParameters);
+            if (checkedLicense == null)
+            {
+                return false;
+            }
+            File.WriteAllText(LicenseFile, clave);
+            license = checkedLicense;
+            mainForm.actualizar_formulario(true);
+            return true;
         }
 
         /// <summary>
