@@ -19,5 +19,12 @@ namespace n
         internal const string String15 = "About protector2";
         internal const string String16 = "Enter your licence key:";
         internal const string String17 = "The licence key is not valid.";
+        internal const string String18 = "Next break in {0}";
+        internal const string String19 = "Break: {0} left";
+        internal const string String20 = "A break starts in one minute.";
+        internal const string String21 = "Time for a long break";
+        internal const string String22 = "Time for a break";
+        internal const string String23 = "Cancel";
+        internal const string String24 = "Postpone";
     }
 }

@@ -1,6 +1,11 @@
 namespace u
 {
+    /// <summary>
+    /// Which period the running countdown ends.
+    /// </summary>
     enum ExpiryTimerType
     {
+        Work,
+        Break
     }
 }

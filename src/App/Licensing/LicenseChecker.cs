@@ -48,6 +48,53 @@ namespace App.Licensing
             mainForm.mostrarventana += mostrarventana;
             mainForm.ayuda += ayuda;
             mainForm.registrar += registrar;
+            screenSaverConfig = new r.ScreenSaverConfig();
+            breakScheduler = new BreakScheduling.BreakScheduler(screenSaverConfig);
+            breakScheduler.cambio += cambio;
+            breakScheduler.segundos += segundos;
+            breakScheduler.Start();
+        }
+
+        /// <summary>
+        /// Shows the break screen when a break starts, and closes it when work starts again.
+        /// </summary>
+        private void cambio()
+        {
+            expiryTimerType = breakScheduler.Type;
+            if (expiryTimerType == u.ExpiryTimerType.Break)
+            {
+                breakPeriod = breakScheduler.Break;
+                screenSaver = new ScreenSaver2(breakPeriod, screenSaverConfig);
+                screenSaver.cancelar += breakScheduler.EndBreak;
+                screenSaver.aplazar += breakScheduler.Postpone;
+                screenSaver.Show();
+            }
+            else if (screenSaver != null)
+            {
+                screenSaver.Close();
+                screenSaver = null;
+            }
+        }
+
+        /// <summary>
+        /// Puts the time left in the tray text and on the break screen, and warns one minute before
+        /// a break when avisar_antes is set.
+        /// </summary>
+        private void segundos(int segundos)
+        {
+            text = segundos / 60 + ":" + (segundos % 60).ToString("00");
+            if (expiryTimerType == u.ExpiryTimerType.Break)
+            {
+                mainForm.cambiar_texto_icono(string.Format(n.ab.String19, text));
+                screenSaver.mostrar_tiempo(text);
+                return;
+            }
+            mainForm.cambiar_texto_icono(string.Format(n.ab.String18, text));
+            if (segundos == 60 && UserSettings.AppSettings.Default.avisar_antes)
+            {
+                mainForm.NotifyIcon1.BalloonTipText = n.ab.String20;
+                mainForm.NotifyIcon1.ShowBalloonTip(10000);
+            }
         }
 
         /// <summary>
