@@ -48,6 +48,7 @@ namespace App.Licensing
             mainForm.mostrarventana += mostrarventana;
             mainForm.ayuda += ayuda;
             mainForm.registrar += registrar;
+            playbackTimer = new Playback.MediaPlaybackTimer();
             screenSaverConfig = new r.ScreenSaverConfig();
             breakScheduler = new BreakScheduling.BreakScheduler(screenSaverConfig);
             breakScheduler.cambio += cambio;
@@ -56,11 +57,13 @@ namespace App.Licensing
         }
 
         /// <summary>
-        /// Shows the break screen when a break starts, and closes it when work starts again.
+        /// Shows the break screen when a break starts, and closes it when work starts again; the
+        /// music follows.
         /// </summary>
         private void cambio()
         {
             expiryTimerType = breakScheduler.Type;
+            playbackTimer.cambio(expiryTimerType);
             if (expiryTimerType == u.ExpiryTimerType.Break)
             {
                 breakPeriod = breakScheduler.Break;
