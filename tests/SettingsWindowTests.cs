@@ -141,5 +141,6 @@ public class SettingsWindowTests
         timer.Tick += (s, e) => { timer.Stop(); Ui.Call(form, "exitMenuItem_Click", null, EventArgs.Empty); };
         timer.Start();
         Application.Run();
+        Assert.False(form.NotifyIcon1.Visible);
     }
 }

@@ -48,6 +48,8 @@ namespace App.Licensing
             mainForm.mostrarventana += mostrarventana;
             mainForm.ayuda += ayuda;
             mainForm.registrar += registrar;
+            // The tray icon goes down with the program, before its finalizer would try to.
+            Application.ApplicationExit += (sender, e) => mainForm.NotifyIcon1.Visible = false;
             playbackTimer = new Playback.MediaPlaybackTimer();
             screenSaverConfig = new r.ScreenSaverConfig();
             breakScheduler = new BreakScheduling.BreakScheduler(screenSaverConfig);
