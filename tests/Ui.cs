@@ -49,17 +49,18 @@ static class Ui
         return seen;
     }
 
-    /// <summary>
-    /// The texts of the controls, and the window's own strings, such as a message box's message.
-    /// </summary>
     public static System.Collections.Generic.IEnumerable<Control> All(Control c)
     {
         return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 
-    static string Texts(Control control)
+    /// <summary>
+    /// The texts of the window's controls, and the window's own strings, such as a message box's
+    /// message.
+    /// </summary>
+    static string Texts(Form window)
     {
-        return string.Join("|", control.Controls.Cast<Control>().Select(c => c.Text + Texts(c))
-            .Concat(control.GetType().GetFields(Members).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(control))));
+        return string.Join("|", All(window).Select(c => (object)c.Text)
+            .Concat(window.GetType().GetFields(Members).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(window))));
     }
 }
