@@ -60,6 +60,14 @@ public class SettingsWindowTests
         Assert.False(Ui.Find<TrackBar>(form, "nn").Enabled);
     }
 
+    [Fact]
+    public void NoLongBreaksSavedShowsItsCaptionOnOpening()
+    {
+        AppSettings.Default.descanso_largo = 0;
+        Show();
+        Assert.Equal(n.ab.String3, Ui.Find<Label>(form, "nk").Text);
+    }
+
     [Theory]
     [InlineData(0, false, false)]
     [InlineData(1, false, false)]

@@ -478,9 +478,10 @@ public void actualizar_formulario (bool licenciado) {
     this.longBreakDurationValueLabel.Text = this.longBreakDurationFormatter.jt;
 
     // Needed because ValueChanged does not fire when the stored value is 0 and the trackbar is
-    // already at 0. Without this check, the duration controls would stay enabled for "no long
-    // break".
+    // already at 0. Without this check, the caption would keep its base text and the duration
+    // controls would stay enabled for "no long break".
     if ( this.longBreakEveryTrackBar.Value == 0 ) {
+        this.longBreakCaptionLabel.Text = n.ab.String3;
         this.longBreakDurationTrackBar.Enabled = false;
         this.longBreakDurationValueLabel.Enabled = false;
     }
