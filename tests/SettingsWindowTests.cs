@@ -94,6 +94,12 @@ public class SettingsWindowTests
             Ui.All(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
         });
         Assert.Equal(file, Ui.Find<TextBox>(form, "of").Text);
+
+        // Close discards the chosen file: only Save keeps it.
+        Ui.Call(form, "closeButton_Click", null, EventArgs.Empty);
+        Assert.NotEqual(file, AppSettings.Default.archivo_lista);
+        Show();
+        Assert.Equal(AppSettings.Default.archivo_lista, Ui.Find<TextBox>(form, "of").Text);
     }
 
     [Fact]

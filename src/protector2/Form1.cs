@@ -628,12 +628,11 @@ private void playerComboBox_SelectedIndexChanged (object sender, System.EventArg
 }
 /// <summary>
 /// The dialog's result is not checked. The FileName the dialog holds afterwards is copied to the
-/// setting and to the text box.
+/// text box; Save stores it.
 /// </summary>
 private void browseButton_Click (object sender, System.EventArgs e) {
 
     this.playlistOpenFileDialog.ShowDialog();
-    UserSettings.AppSettings.Default.archivo_lista = this.playlistOpenFileDialog.FileName;
     this.playlistTextBox.Text = this.playlistOpenFileDialog.FileName;
     this.playlistTextBox.SelectionStart = this.playlistTextBox.TextLength;
 }
