@@ -137,8 +137,10 @@ public class SettingsWindowTests
     [Fact]
     public void AboutOpensAndCloses()
     {
-        string about = Ui.CloseModal(() => Ui.Call(form, "aboutButton_Click", null, EventArgs.Empty));
+        Form box = null;
+        string about = Ui.CloseModal(() => Ui.Call(form, "aboutButton_Click", null, EventArgs.Empty), dialog => (box = dialog).Close());
         Assert.Contains("protector2 2.0.0|OK", about);
+        Assert.True(box.IsDisposed);
     }
 
     [Fact]

@@ -709,6 +709,7 @@ private void ShowAbout () {
 
     protector2.Acerca aboutForm = new protector2.Acerca();
     aboutForm.ShowDialog();
+    aboutForm.Dispose();
 }
 private void aboutMenuItem_Click (object sender, System.EventArgs e) {
     this.ShowAbout();
