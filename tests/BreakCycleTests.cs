@@ -45,7 +45,7 @@ public class BreakCycleTests
     public void WorkCountsDownToABreakScreenAndBackToWork()
     {
         NotifyIcon icon = Ui.Field<Form1>(checker, "mainForm").NotifyIcon1;
-        Assert.Equal(n.ab.String20, icon.BalloonTipText);
+        Assert.Equal(Resources.Texts.BreakInOneMinute, icon.BalloonTipText);
         Tick(59);
         Assert.Equal("Next break in 0:01", icon.Text);
         Tick(1);

@@ -43,7 +43,7 @@ public class LicenceTests : IDisposable
         LicenseChecker checker = new LicenseChecker();
         Form1 form = Ui.Field<Form1>(checker, "mainForm");
         string seen = Ui.CloseModal(() => Ui.Call(form, "registerButton_Click", null, EventArgs.Empty));
-        Assert.Contains(n.ab.String17, seen);
+        Assert.Contains(Resources.Texts.InvalidLicenceKey, seen);
         Assert.True(OffersRegistration(checker));
     }
 

@@ -56,7 +56,7 @@ public class SettingsWindowTests
         Assert.Equal("A long break every 4 breaks", Ui.Find<Label>(form, "nk").Text);
         Assert.True(Ui.Find<TrackBar>(form, "nn").Enabled);
         Ui.Find<TrackBar>(form, "no").Value = 0;
-        Assert.Equal(n.ab.String3, Ui.Find<Label>(form, "nk").Text);
+        Assert.Equal(Resources.Texts.NoLongBreaks, Ui.Find<Label>(form, "nk").Text);
         Assert.False(Ui.Find<TrackBar>(form, "nn").Enabled);
     }
 
@@ -65,7 +65,7 @@ public class SettingsWindowTests
     {
         AppSettings.Default.descanso_largo = 0;
         Show();
-        Assert.Equal(n.ab.String3, Ui.Find<Label>(form, "nk").Text);
+        Assert.Equal(Resources.Texts.NoLongBreaks, Ui.Find<Label>(form, "nk").Text);
     }
 
     [Theory]
@@ -147,7 +147,7 @@ public class SettingsWindowTests
     public void HelpShowsItsText()
     {
         string help = Ui.CloseModal(() => Ui.Call(form, "helpMenuItem_Click", null, EventArgs.Empty));
-        Assert.Contains(n.ab.String13, help);
+        Assert.Contains(Resources.Texts.Help, help);
     }
 
     [Fact]

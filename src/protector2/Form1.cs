@@ -428,13 +428,13 @@ private void InitializeComponent () {
     this.longBreakDurationFormatter = new TimeFormatter(4);
 
 
-    this.workTimeToolTip.SetToolTip(this.workTimeTrackBar, n.ab.String6);
-    this.warnBeforeToolTip.SetToolTip(this.warnBeforeCheckBox, n.ab.String7);
-    this.breakDurationToolTip.SetToolTip(this.breakDurationTrackBar, n.ab.String8);
-    this.playerToolTip.SetToolTip(this.playerComboBox, n.ab.String9);
-    this.playType1ToolTip.SetToolTip(this.playTypeRadioButton1, n.ab.String10);
-    this.playType2ToolTip.SetToolTip(this.playTypeRadioButton2, n.ab.String11);
-    this.playType3ToolTip.SetToolTip(this.playTypeRadioButton3, n.ab.String12);
+    this.workTimeToolTip.SetToolTip(this.workTimeTrackBar, Resources.Texts.WorkTimeToolTip);
+    this.warnBeforeToolTip.SetToolTip(this.warnBeforeCheckBox, Resources.Texts.WarnBeforeToolTip);
+    this.breakDurationToolTip.SetToolTip(this.breakDurationTrackBar, Resources.Texts.BreakDurationToolTip);
+    this.playerToolTip.SetToolTip(this.playerComboBox, Resources.Texts.PlayerToolTip);
+    this.playType1ToolTip.SetToolTip(this.playTypeRadioButton1, Resources.Texts.PlayType1ToolTip);
+    this.playType2ToolTip.SetToolTip(this.playTypeRadioButton2, Resources.Texts.PlayType2ToolTip);
+    this.playType3ToolTip.SetToolTip(this.playTypeRadioButton3, Resources.Texts.PlayType3ToolTip);
 
 
 }
@@ -481,7 +481,7 @@ public void actualizar_formulario (bool licenciado) {
     // already at 0. Without this check, the caption would keep its base text and the duration
     // controls would stay enabled for "no long break".
     if ( this.longBreakEveryTrackBar.Value == 0 ) {
-        this.longBreakCaptionLabel.Text = n.ab.String3;
+        this.longBreakCaptionLabel.Text = Resources.Texts.NoLongBreaks;
         this.longBreakDurationTrackBar.Enabled = false;
         this.longBreakDurationValueLabel.Enabled = false;
     }
@@ -547,13 +547,13 @@ private void longBreakEveryTrackBar_ValueChanged (object sender, System.EventArg
     this.longBreakEveryFormatter.jw(this.longBreakEveryTrackBar.Value);
 
     if ( this.longBreakEveryTrackBar.Value == 0 ) {
-        this.longBreakCaptionLabel.Text = n.ab.String3;
+        this.longBreakCaptionLabel.Text = Resources.Texts.NoLongBreaks;
         this.longBreakDurationTrackBar.Enabled = false;
         this.longBreakDurationValueLabel.Enabled = false;
     } else {
         // The caption is base text, then the formatted interval, then a suffix, joined with no
         // added spaces.
-        this.longBreakCaptionLabel.Text = this.longBreakCaption + "" + this.longBreakEveryFormatter.jt + "" + n.ab.String2;
+        this.longBreakCaptionLabel.Text = this.longBreakCaption + "" + this.longBreakEveryFormatter.jt + "" + Resources.Texts.BreaksSuffix;
         this.longBreakDurationTrackBar.Enabled = true;
         this.longBreakDurationValueLabel.Enabled = true;
     }

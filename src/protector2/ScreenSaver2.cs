@@ -24,15 +24,15 @@ namespace protector2
             Bounds = Screen.PrimaryScreen.Bounds;
             TopMost = true;
             Controls.Add(timeLabel);
-            Controls.Add(new Label { Text = breakPeriod.IsLong ? n.ab.String21 : n.ab.String22, Dock = DockStyle.Top, Height = 120, TextAlign = ContentAlignment.BottomCenter, Font = new Font(FontFamily.GenericSansSerif, 24) });
+            Controls.Add(new Label { Text = breakPeriod.IsLong ? Resources.Texts.LongBreakTitle : Resources.Texts.BreakTitle, Dock = DockStyle.Top, Height = 120, TextAlign = ContentAlignment.BottomCenter, Font = new Font(FontFamily.GenericSansSerif, 24) });
             Controls.Add(buttons);
             if (config.CanCancel)
             {
-                AddButton("cancelButton", n.ab.String23).Click += (s, e) => cancelar();
+                AddButton("cancelButton", Resources.Texts.Cancel).Click += (s, e) => cancelar();
             }
             if (config.CanPostpone)
             {
-                AddButton("postponeButton", n.ab.String24).Click += (s, e) => aplazar();
+                AddButton("postponeButton", Resources.Texts.Postpone).Click += (s, e) => aplazar();
             }
         }
 

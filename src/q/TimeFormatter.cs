@@ -16,7 +16,7 @@ namespace q
 
         public void jw(int value)
         {
-            jt = kind == 3 ? value.ToString() : string.Format(n.ab.String14, value);
+            jt = kind == 3 ? value.ToString() : string.Format(Resources.Texts.Minutes, value);
         }
     }
 }

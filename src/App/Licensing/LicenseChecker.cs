@@ -90,14 +90,14 @@ namespace App.Licensing
             text = segundos / 60 + ":" + (segundos % 60).ToString("00");
             if (expiryTimerType == u.ExpiryTimerType.Break)
             {
-                mainForm.cambiar_texto_icono(string.Format(n.ab.String19, text));
+                mainForm.cambiar_texto_icono(string.Format(Resources.Texts.BreakTimeLeft, text));
                 screenSaver.mostrar_tiempo(text);
                 return;
             }
-            mainForm.cambiar_texto_icono(string.Format(n.ab.String18, text));
+            mainForm.cambiar_texto_icono(string.Format(Resources.Texts.NextBreakIn, text));
             if (segundos == 60 && UserSettings.AppSettings.Default.avisar_antes)
             {
-                mainForm.NotifyIcon1.BalloonTipText = n.ab.String20;
+                mainForm.NotifyIcon1.BalloonTipText = Resources.Texts.BreakInOneMinute;
                 mainForm.NotifyIcon1.ShowBalloonTip(10000);
             }
         }
@@ -122,14 +122,14 @@ namespace App.Licensing
 
         private void ayuda()
         {
-            MessageBox.Show(n.ab.String13, Application.ProductName);
+            MessageBox.Show(Resources.Texts.Help, Application.ProductName);
         }
 
         private void registrar()
         {
-            if (!registrar_clave(Microsoft.VisualBasic.Interaction.InputBox(n.ab.String16, Application.ProductName)))
+            if (!registrar_clave(Microsoft.VisualBasic.Interaction.InputBox(Resources.Texts.EnterLicenceKey, Application.ProductName)))
             {
-                MessageBox.Show(n.ab.String17, Application.ProductName);
+                MessageBox.Show(Resources.Texts.InvalidLicenceKey, Application.ProductName);
             }
         }
 
