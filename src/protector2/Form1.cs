@@ -1,5 +1,3 @@
-using q;
-
 namespace protector2 {
   /// <summary>
   /// Settings window. The fields are loaded from UserSettings.AppSettings.Default by
@@ -453,29 +451,29 @@ public void actualizar_formulario (bool licenciado) {
     // the value actually differs, and the handler would then write the label anyway. The explicit
     // label write covers the case where the value is unchanged. A stored value outside the
     // trackbar's Minimum..Maximum throws ArgumentOutOfRangeException.
-    this.workTimeFormatter.jw(UserSettings.AppSettings.Default.tiempo_de_trabajo);
+    this.workTimeFormatter.Format(UserSettings.AppSettings.Default.tiempo_de_trabajo);
     this.workTimeTrackBar.Value = UserSettings.AppSettings.Default.tiempo_de_trabajo;
-    this.workTimeValueLabel.Text = this.workTimeFormatter.jt;
+    this.workTimeValueLabel.Text = this.workTimeFormatter.Text;
 
 
-    this.breakDurationFormatter.jw(UserSettings.AppSettings.Default.tiempo_de_descanso);
+    this.breakDurationFormatter.Format(UserSettings.AppSettings.Default.tiempo_de_descanso);
     this.breakDurationTrackBar.Value = UserSettings.AppSettings.Default.tiempo_de_descanso;
-    this.breakDurationValueLabel.Text = this.breakDurationFormatter.jt;
+    this.breakDurationValueLabel.Text = this.breakDurationFormatter.Text;
 
 
-    this.longBreakEveryFormatter.jw(UserSettings.AppSettings.Default.descanso_largo);
+    this.longBreakEveryFormatter.Format(UserSettings.AppSettings.Default.descanso_largo);
     this.longBreakEveryTrackBar.Value = UserSettings.AppSettings.Default.descanso_largo;
-    this.longBreakEveryValueLabel.Text = this.longBreakEveryFormatter.jt;
+    this.longBreakEveryValueLabel.Text = this.longBreakEveryFormatter.Text;
 
 
-    this.longBreakEveryFormatter.jw(UserSettings.AppSettings.Default.descanso_largo);
+    this.longBreakEveryFormatter.Format(UserSettings.AppSettings.Default.descanso_largo);
     this.longBreakEveryTrackBar.Value = UserSettings.AppSettings.Default.descanso_largo;
-    this.longBreakEveryValueLabel.Text = this.longBreakEveryFormatter.jt;
+    this.longBreakEveryValueLabel.Text = this.longBreakEveryFormatter.Text;
 
 
-    this.longBreakDurationFormatter.jw(UserSettings.AppSettings.Default.tiempo_descanso_largo);
+    this.longBreakDurationFormatter.Format(UserSettings.AppSettings.Default.tiempo_descanso_largo);
     this.longBreakDurationTrackBar.Value = UserSettings.AppSettings.Default.tiempo_descanso_largo;
-    this.longBreakDurationValueLabel.Text = this.longBreakDurationFormatter.jt;
+    this.longBreakDurationValueLabel.Text = this.longBreakDurationFormatter.Text;
 
     // Needed because ValueChanged does not fire when the stored value is 0 and the trackbar is
     // already at 0. Without this check, the caption would keep its base text and the duration
@@ -532,19 +530,19 @@ private void closeButton_Click (object sender, System.EventArgs e) {
 /// Moving the trackbar only updates the label. Nothing is stored until Save.
 /// </summary>
 private void workTimeTrackBar_ValueChanged (object sender, System.EventArgs e) {
-    this.workTimeFormatter.jw(this.workTimeTrackBar.Value);
-    this.workTimeValueLabel.Text = this.workTimeFormatter.jt;
+    this.workTimeFormatter.Format(this.workTimeTrackBar.Value);
+    this.workTimeValueLabel.Text = this.workTimeFormatter.Text;
 }
 private void breakDurationTrackBar_ValueChanged (object sender, System.EventArgs e) {
-    this.breakDurationFormatter.jw(this.breakDurationTrackBar.Value);
-    this.breakDurationValueLabel.Text = this.breakDurationFormatter.jt;
+    this.breakDurationFormatter.Format(this.breakDurationTrackBar.Value);
+    this.breakDurationValueLabel.Text = this.breakDurationFormatter.Text;
 }
 /// <summary>
 /// A value of 0 means no long breaks. In that case the caption switches to fixed text and the
 /// duration controls are greyed out; their value is kept and still saved.
 /// </summary>
 private void longBreakEveryTrackBar_ValueChanged (object sender, System.EventArgs e) {
-    this.longBreakEveryFormatter.jw(this.longBreakEveryTrackBar.Value);
+    this.longBreakEveryFormatter.Format(this.longBreakEveryTrackBar.Value);
 
     if ( this.longBreakEveryTrackBar.Value == 0 ) {
         this.longBreakCaptionLabel.Text = Resources.Texts.NoLongBreaks;
@@ -553,16 +551,16 @@ private void longBreakEveryTrackBar_ValueChanged (object sender, System.EventArg
     } else {
         // The caption is base text, then the formatted interval, then a suffix, joined with no
         // added spaces.
-        this.longBreakCaptionLabel.Text = this.longBreakCaption + "" + this.longBreakEveryFormatter.jt + "" + Resources.Texts.BreaksSuffix;
+        this.longBreakCaptionLabel.Text = this.longBreakCaption + "" + this.longBreakEveryFormatter.Text + "" + Resources.Texts.BreaksSuffix;
         this.longBreakDurationTrackBar.Enabled = true;
         this.longBreakDurationValueLabel.Enabled = true;
     }
 
-    this.longBreakEveryValueLabel.Text = this.longBreakEveryFormatter.jt;
+    this.longBreakEveryValueLabel.Text = this.longBreakEveryFormatter.Text;
 }
 private void longBreakDurationTrackBar_ValueChanged (object sender, System.EventArgs e) {
-    this.longBreakDurationFormatter.jw(this.longBreakDurationTrackBar.Value);
-    this.longBreakDurationValueLabel.Text = this.longBreakDurationFormatter.jt;
+    this.longBreakDurationFormatter.Format(this.longBreakDurationTrackBar.Value);
+    this.longBreakDurationValueLabel.Text = this.longBreakDurationFormatter.Text;
 }
 /// <summary>
 /// Writes every control back and then persists once with Save(). A setting changed here but not

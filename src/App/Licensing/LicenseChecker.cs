@@ -28,10 +28,10 @@ namespace App.Licensing
         private u.ExpiryTimerType expiryTimerType;
         private BreakScheduling.BreakScheduler breakScheduler;
 
-        private q.TimeFormatter firstFormatter;
-        private q.TimeFormatter secondFormatter;
-        private q.TimeFormatter thirdFormatter;
-        private q.TimeFormatter fourthFormatter;
+        private TimeFormatter firstFormatter;
+        private TimeFormatter secondFormatter;
+        private TimeFormatter thirdFormatter;
+        private TimeFormatter fourthFormatter;
         private bool firstFlag;
         private bool secondFlag;
         private string text;
