@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using App.Licensing;
 using BreakScheduling;
 using protector2;
-using u;
 using UserSettings;
 using Xunit;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using u;
 using UserSettings;
 
 namespace BreakScheduling
@@ -16,10 +15,10 @@ namespace BreakScheduling
         public const int PostponeMinutes = 5;
 
         private readonly Timer timer = new Timer { Interval = 1000 };
-        private readonly r.ScreenSaverConfig screenSaverConfig;
+        private readonly ScreenSaverConfig screenSaverConfig;
         private int breaksTaken;
         public ExpiryTimerType Type;
-        public a.BreakPeriod Break;
+        public BreakPeriod Break;
         public int SecondsLeft;
 
         /// <summary>
@@ -31,7 +30,7 @@ namespace BreakScheduling
         /// </summary>
         public event protector2.evento cambio;
 
-        public BreakScheduler(r.ScreenSaverConfig screenSaverConfig)
+        public BreakScheduler(ScreenSaverConfig screenSaverConfig)
         {
             this.screenSaverConfig = screenSaverConfig;
             timer.Tick += timer_Tick;
@@ -70,7 +69,7 @@ namespace BreakScheduling
             }
             else if (Type == ExpiryTimerType.Work)
             {
-                Break = new a.BreakPeriod(breaksTaken + 1);
+                Break = new BreakPeriod(breaksTaken + 1);
                 Begin(ExpiryTimerType.Break, Break.Minutes * 60);
             }
             else

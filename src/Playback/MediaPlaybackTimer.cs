@@ -1,5 +1,5 @@
 using App.Integration;
-using u;
+using BreakScheduling;
 using UserSettings;
 
 namespace Playback

@@ -14,7 +14,7 @@ namespace protector2
         public event evento cancelar;
         public event evento aplazar;
 
-        public ScreenSaver2(a.BreakPeriod breakPeriod, r.ScreenSaverConfig config)
+        public ScreenSaver2(BreakScheduling.BreakPeriod breakPeriod, BreakScheduling.ScreenSaverConfig config)
         {
             BackColor = Color.Black;
             ForeColor = Color.White;

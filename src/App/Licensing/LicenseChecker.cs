@@ -23,9 +23,9 @@ namespace App.Licensing
         const string LicenseFile = "LicensedApp.lic";
         private Form1 mainForm;
         private ScreenSaver2 screenSaver;
-        private a.BreakPeriod breakPeriod;
+        private BreakScheduling.BreakPeriod breakPeriod;
         private Playback.MediaPlaybackTimer playbackTimer;
-        private u.ExpiryTimerType expiryTimerType;
+        private BreakScheduling.ExpiryTimerType expiryTimerType;
         private BreakScheduling.BreakScheduler breakScheduler;
 
         private TimeFormatter firstFormatter;
@@ -35,7 +35,7 @@ namespace App.Licensing
         private bool firstFlag;
         private bool secondFlag;
         private string text;
-        private r.ScreenSaverConfig screenSaverConfig;
+        private BreakScheduling.ScreenSaverConfig screenSaverConfig;
         private global::Licensing.ProductLicense license;
 
         public LicenseChecker()
@@ -51,7 +51,7 @@ namespace App.Licensing
             // The tray icon goes down with the program, before its finalizer would try to.
             Application.ApplicationExit += (sender, e) => mainForm.NotifyIcon1.Visible = false;
             playbackTimer = new Playback.MediaPlaybackTimer();
-            screenSaverConfig = new r.ScreenSaverConfig();
+            screenSaverConfig = new BreakScheduling.ScreenSaverConfig();
             breakScheduler = new BreakScheduling.BreakScheduler(screenSaverConfig);
             breakScheduler.cambio += cambio;
             breakScheduler.segundos += segundos;
@@ -66,7 +66,7 @@ namespace App.Licensing
         {
             expiryTimerType = breakScheduler.Type;
             playbackTimer.cambio(expiryTimerType);
-            if (expiryTimerType == u.ExpiryTimerType.Break)
+            if (expiryTimerType == BreakScheduling.ExpiryTimerType.Break)
             {
                 breakPeriod = breakScheduler.Break;
                 screenSaver = new ScreenSaver2(breakPeriod, screenSaverConfig);
@@ -88,7 +88,7 @@ namespace App.Licensing
         private void segundos(int segundos)
         {
             text = segundos / 60 + ":" + (segundos % 60).ToString("00");
-            if (expiryTimerType == u.ExpiryTimerType.Break)
+            if (expiryTimerType == BreakScheduling.ExpiryTimerType.Break)
             {
                 mainForm.cambiar_texto_icono(string.Format(Resources.Texts.BreakTimeLeft, text));
                 screenSaver.mostrar_tiempo(text);

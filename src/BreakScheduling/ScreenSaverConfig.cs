@@ -1,6 +1,6 @@
 using UserSettings;
 
-namespace r
+namespace BreakScheduling
 {
     /// <summary>
     /// What the break screen offers: Cancel when permitir_cancelar is set, and Postpone while

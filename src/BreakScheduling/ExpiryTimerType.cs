@@ -1,4 +1,4 @@
-namespace u
+namespace BreakScheduling
 {
     /// <summary>
     /// Which period the running countdown ends.

@@ -1,6 +1,6 @@
 using UserSettings;
 
-namespace a
+namespace BreakScheduling
 {
     /// <summary>
     /// One break: its length and whether it is long. When descanso_largo is above 0, every
