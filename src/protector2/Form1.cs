@@ -156,12 +156,9 @@ private void InitializeComponent () {
 			this.browseButton.UseVisualStyleBackColor = true;
 			this.browseButton.Click += new System.EventHandler(browseButton_Click);
 			resources.ApplyResources(this.postponeUpDown, "mn");
-			System.Windows.Forms.NumericUpDown upDown = this.postponeUpDown;
 			// Builds the decimal from its four-int bit layout. The low 32 bits are 9 and the scale
 			// is 0, so the postpone count runs from 0 to 9.
-			int[] maximumBits = new int[4];
-			maximumBits[0] = 9;
-			upDown.Maximum = new decimal(maximumBits);
+			this.postponeUpDown.Maximum = new decimal(new int[] { 9, 0, 0, 0 });
 			this.postponeUpDown.Name = "mn";
 			resources.ApplyResources(this.warnBeforeCheckBox, "mo");
 			this.warnBeforeCheckBox.Name = "mo";
@@ -213,22 +210,18 @@ private void InitializeComponent () {
 			this.playTypeRadioButton2.Name = "ny";
 			this.playTypeRadioButton2.TabStop = true;
 			this.playTypeRadioButton2.UseVisualStyleBackColor = true;
-			System.Windows.Forms.AutoCompleteStringCollection autoCompleteSource = this.playerComboBox.AutoCompleteCustomSource;
-			string[] autoCompleteEntries = new string[4];
-			autoCompleteEntries[0] = resources.GetString("mv.AutoCompleteCustomSource");
-			autoCompleteEntries[1] = resources.GetString("mv.AutoCompleteCustomSource1");
-			autoCompleteEntries[2] = resources.GetString("mv.AutoCompleteCustomSource2");
-			autoCompleteEntries[3] = resources.GetString("mv.AutoCompleteCustomSource3");
-			autoCompleteSource.AddRange(autoCompleteEntries);
+			this.playerComboBox.AutoCompleteCustomSource.AddRange(new string[] {
+			resources.GetString("mv.AutoCompleteCustomSource"),
+			resources.GetString("mv.AutoCompleteCustomSource1"),
+			resources.GetString("mv.AutoCompleteCustomSource2"),
+			resources.GetString("mv.AutoCompleteCustomSource3")});
 			this.playerComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.playerComboBox.FormattingEnabled = true;
-			System.Windows.Forms.ComboBox.ObjectCollection playerItems = this.playerComboBox.Items;
-			object[] playerEntries = new object[4];
-			playerEntries[0] = resources.GetString("mv.Items");
-			playerEntries[1] = resources.GetString("mv.Items1");
-			playerEntries[2] = resources.GetString("mv.Items2");
-			playerEntries[3] = resources.GetString("mv.Items3");
-			playerItems.AddRange(playerEntries);
+			this.playerComboBox.Items.AddRange(new object[] {
+			resources.GetString("mv.Items"),
+			resources.GetString("mv.Items1"),
+			resources.GetString("mv.Items2"),
+			resources.GetString("mv.Items3")});
 			resources.ApplyResources(this.playerComboBox, "mv");
 			this.playerComboBox.Name = "mv";
 			this.playerComboBox.SelectedIndexChanged += new System.EventHandler(playerComboBox_SelectedIndexChanged);
@@ -246,14 +239,12 @@ private void InitializeComponent () {
 			this.NotifyIcon1.ContextMenuStrip = this.trayMenu;
 			resources.ApplyResources(this.NotifyIcon1, "NotifyIcon1");
 			this.NotifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(NotifyIcon1_MouseDoubleClick);
-			System.Windows.Forms.ToolStripItemCollection trayItems = this.trayMenu.Items;
-			System.Windows.Forms.ToolStripItem[] trayEntries = new System.Windows.Forms.ToolStripItem[5];
-			trayEntries[0] = this.helpMenuItem;
-			trayEntries[1] = this.aboutMenuItem;
-			trayEntries[2] = this.showMenuItem;
-			trayEntries[3] = this.menuSeparator;
-			trayEntries[4] = this.exitMenuItem;
-			trayItems.AddRange(trayEntries);
+			this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.helpMenuItem,
+			this.aboutMenuItem,
+			this.showMenuItem,
+			this.menuSeparator,
+			this.exitMenuItem});
 			this.trayMenu.Name = "nt";
 			this.trayMenu.ShowImageMargin = false;
 			resources.ApplyResources(this.trayMenu, "nt");
@@ -487,7 +478,7 @@ public void actualizar_formulario (bool licenciado) {
 
     this.allowCancelCheckBox.Checked = UserSettings.AppSettings.Default.permitir_cancelar;
     // The up-down throws if the stored count is outside 0..9.
-    this.postponeUpDown.Value = System.Convert.ToDecimal(UserSettings.AppSettings.Default.permitir_aplazar);
+    this.postponeUpDown.Value = UserSettings.AppSettings.Default.permitir_aplazar;
     this.warnBeforeCheckBox.Checked = UserSettings.AppSettings.Default.avisar_antes;
     // If the index changes, this raises SelectedIndexChanged, which enables or disables the music
     // controls. The index must be within the four player entries, or from -1 up.
@@ -551,7 +542,7 @@ private void longBreakEveryTrackBar_ValueChanged (object sender, System.EventArg
     } else {
         // The caption is base text, then the formatted interval, then a suffix, joined with no
         // added spaces.
-        this.longBreakCaptionLabel.Text = this.longBreakCaption + "" + this.longBreakEveryFormatter.Text + "" + Resources.Texts.BreaksSuffix;
+        this.longBreakCaptionLabel.Text = this.longBreakCaption + this.longBreakEveryFormatter.Text + Resources.Texts.BreaksSuffix;
         this.longBreakDurationTrackBar.Enabled = true;
         this.longBreakDurationValueLabel.Enabled = true;
     }
