@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Reaches the program's private parts the way its own events do, and answers the modal windows
-/// that a job opens.
+/// that an action opens.
 /// </summary>
 static class Ui
 {
@@ -29,10 +29,10 @@ static class Ui
     }
 
     /// <summary>
-    /// Runs the job; each modal window it opens is read (its title and every text in it) and then
+    /// Runs the action; each modal window it opens is read (its title and every text in it) and then
     /// answered, or closed. Returns what was read, or null when no modal window opened.
     /// </summary>
-    public static string CloseModal(Action job, Action<Form> answer = null)
+    public static string CloseModal(Action action, Action<Form> answer = null)
     {
         string seen = null;
         Timer timer = new Timer { Interval = 200 };
@@ -44,7 +44,7 @@ static class Ui
             if (answer != null) answer(modal); else modal.Close();
         };
         timer.Start();
-        job();
+        action();
         timer.Stop();
         return seen;
     }
